@@ -249,14 +249,12 @@ namespace CSMP
             ret = null;
         }
         /// <summary>
-        /// The three values are written into commArgs in place, so commArgs must already hold at
-        /// least three elements from OnLoad. If cmd2 or cmd3 is null, the call is ignored.
+        /// The three values replace commArgs, whatever OnLoad put there. If cmd2 or cmd3 is null,
+        /// the call is ignored.
         /// </summary>
         public void sendMsg(string cmd1, string cmd2, string cmd3) {
             if (!(cmd2 == null || cmd3 == null)) {
-                commArgs[0] = cmd1;
-                commArgs[1] = cmd2;
-                commArgs[2] = cmd3;
+                commArgs = new string[] { cmd1, cmd2, cmd3 };
                 onAnotherRun();
             }
         }
@@ -276,7 +274,8 @@ namespace CSMP
                     }
                     openstatus = Player.checkOpenFile(Player.file);
                     if (openstatus == "playlist") {
-                        Player.initialisePlaylist(1);
+                        ret = Player.initialisePlaylist(1);
+                        performTask(ret);
                         if (Player.opened) {
                             ret = Player.play(0);
                             performTask(ret);
@@ -286,7 +285,8 @@ namespace CSMP
                             }
                         }
                     } else if (openstatus == "audio") {
-                        Player.open(Player.file);
+                        ret = Player.open(Player.file);
+                        performTask(ret);
                         if (Player.opened) {
                             Player.initialisePlaylist();
                             ret = Player.play(0);
@@ -298,9 +298,10 @@ namespace CSMP
                         }
                     }
                 } else if (commArgs[1] == "add") {
-                    Player.file = commArgs[2];
                     if (!Player.opened) {
-                        Player.open(Player.file);
+                        Player.file = commArgs[2];
+                        ret = Player.open(Player.file);
+                        performTask(ret);
                         if (Player.opened) {
                             Player.initialisePlaylist();
                             ret = Player.play(0);
@@ -312,7 +313,7 @@ namespace CSMP
                     } else {
                         // songList and isPlayed are parallel lists indexed alike, so every added
                         // song also gets an unplayed flag.
-                        Player.songList.Add(Player.file);
+                        Player.songList.Add(commArgs[2]);
                         Player.isPlayed.Add(false);
                         if (plist != null) {
                             plist.songs = Player.songList;
