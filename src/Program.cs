@@ -9,6 +9,8 @@ namespace CSMP
         [STAThread]
         static void Main(string[] args)
         {
+            // A running player may have started in another folder: it gets the PATH in full.
+            if (args.Length > 1) args[1] = System.IO.Path.GetFullPath(args[1]);
             new singleInstanceApplication().Run(args);
         }
     }
