@@ -25,6 +25,7 @@ namespace CSMP.Tests
             Assert.Equal(2, Player.isPlayed.Count);
             Assert.Equal(a, Player.file);
             form.sendMsg(Application.ExecutablePath, "add", null);
+            Assert.Equal(2, Player.songList.Count);
         }
 
         [Fact]
