@@ -251,12 +251,9 @@ namespace CSMP_Library
         {
             string next = getNextFile();
             _close();
-            if (next == "allplayed") {
-                string code = open(file);
-                return code == "calclength" ? "closeopenreset" : code;
-            }
-            string ret = open(next);
-            if (ret != "calclength") return ret;
+            string code = open(next == "allplayed" ? file : next);
+            if (code != "calclength") return code;
+            if (next == "allplayed") return "closeopenreset";
             play(0);
             return "closeopenplayreset";
         }
