@@ -200,7 +200,7 @@ namespace CSMP
                         volumeBar.Value = Player.volume;
                     }
                     else {
-                        volumeBar.Value = Player.volume;
+                        volumeBar.Value = (Player.volume/3)*20;
                     }
                 }
                 muteButton.Text = "Mute";
@@ -208,7 +208,7 @@ namespace CSMP
                     volumeBar.Value = Player.volume;
                 }
                 else {
-                    volumeBar.Value = Player.volume;
+                    volumeBar.Value = (Player.volume/3)*20;
                 }
             }
             else if (code == "unmute2"){
@@ -217,7 +217,7 @@ namespace CSMP
                     volumeBar.Value = Player.volume;
                 }
                 else {
-                    volumeBar.Value = Player.volume;
+                    volumeBar.Value = (Player.volume/3)*20;
                 }
             }
             else if (code == "changevol"){
@@ -225,7 +225,7 @@ namespace CSMP
                     volumeBar.Value = Player.volume;
                 }
                 else {
-                    volumeBar.Value = Player.volume;
+                    volumeBar.Value = (Player.volume/3)*20;
                 }
 
             }
@@ -505,8 +505,9 @@ namespace CSMP
                 Player.muted = true;
                 muteButton.Text = "Unmute";
             }
-            // The muted flag and button text update even with nothing open; the player volume
-            // changes only when a file is open.
+            // The muted flag, button text and player volume update even with nothing open, so the
+            // next file opens at this volume; MCI is told only when a file is open.
+            Player.volume = vol;
             if (Player.opened) {
                 ret = Player.changevol(vol);
                 performTask(ret);
@@ -525,7 +526,10 @@ namespace CSMP
         {
             // The player holds the checkbox itself rather than a copy of its state.
             Player.boostSound = boostSound;
-            if (boostSound.Checked)	Player.volume = volumeBar.Value; else {
+            if (boostSound.Checked)	{
+                Player.volume = volumeBar.Value;
+                prevVol = (prevVol/3)*20;
+            } else {
                 Player.volume = (volumeBar.Value/20)*3;
                 // prevVol is rescaled along with the volume so a later unmute uses unboosted
                 // units.

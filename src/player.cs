@@ -34,10 +34,10 @@ namespace CSMP_Library
         /// <summary>Length and position of the open file, in milliseconds.</summary>
         public int runtime, curtime;
         /// <summary>
-        /// The volume in the volume bar's units (0..1000), which performTask copies back into the
-        /// bar; the bar starts at 500.
+        /// The volume MCI is set to (0..1000), in the units changevol receives: the bar's value with
+        /// Sound Boost, else the bar scaled to 0..150. The bar starts at 500 without boost, so 75.
         /// </summary>
-        public int volume = 500;
+        public int volume = 75;
         public bool muted = false;
         public bool shuffled = false;
         public CheckBox boostSound;
@@ -60,20 +60,6 @@ namespace CSMP_Library
             int value;
             int.TryParse(answer.ToString(), out value);
             return value;
-        }
-
-        /// <summary>
-        /// MCI takes 0..1000. With Sound Boost that is the bar's value; without, the bar is scaled
-        /// to 0..150 in steps of 3, as mainForm computes it.
-        /// </summary>
-        int toBar(int vol)
-        {
-            return boostSound.Checked ? vol : vol / 3 * 20;
-        }
-
-        int toMci(int bar)
-        {
-            return boostSound.Checked ? bar : bar / 20 * 3;
         }
 
         public string checkOpenFile(string path)
@@ -107,7 +93,7 @@ namespace CSMP_Library
             mci("set MediaFile time format milliseconds");
             runtime = mciStatus("length");
             curtime = 0;
-            mci("setaudio MediaFile volume to " + (muted ? 0 : toMci(volume)));
+            mci("setaudio MediaFile volume to " + (muted ? 0 : volume));
             return "calclength";
         }
 
@@ -161,7 +147,7 @@ namespace CSMP_Library
         public string changevol(int vol)
         {
             mci("setaudio MediaFile volume to " + vol);
-            volume = toBar(vol);
+            volume = vol;
             return "changevol";
         }
 
@@ -176,7 +162,7 @@ namespace CSMP_Library
         public string unmute(int prev)
         {
             muted = false;
-            volume = toBar(prev);
+            volume = prev;
             if (!opened) return "unmute2";
             mci("setaudio MediaFile volume to " + prev);
             return "unmute1unmute2";

@@ -102,8 +102,10 @@ namespace CSMP.Tests
         public void theVolumeBarMuteAndBoostSetTheVolume()
         {
             mainForm form = window();
-            form.sendMsg(Application.ExecutablePath, "file", wav("a.wav", 5000));
             TrackBar volumeBar = get<TrackBar>(form, "volumeBar");
+            volumeBar.Value = 1000;
+            form.sendMsg(Application.ExecutablePath, "file", wav("a.wav", 5000));
+            Assert.Equal(150, mciVolume());
             volumeBar.Value = 810;
             Assert.Equal(800, volumeBar.Value);
             Assert.Equal(120, mciVolume());
