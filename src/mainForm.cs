@@ -335,6 +335,7 @@ namespace CSMP
                 finishTime.Text="";
                 if (Player.songList != null)
                     Player.songList.Clear();
+                Player.isPlayed.Clear();
                 Player.objPlaying = 0;
             }
             DialogResult result = openMediaFile.ShowDialog();
