@@ -743,10 +743,10 @@ namespace CSMP
         {
             if (Player.opened) {
                 tag = new tagShowForm(Player.file);
-                tag.ShowDialog();
                 Point loc = new Point();
                 loc = Location;
                 tag.SetDesktopLocation(loc.X + 500, loc.Y);
+                tag.ShowDialog();
             }
         }
         void nextToolStripMenuItem_Click(object sender, EventArgs e)
@@ -896,10 +896,10 @@ namespace CSMP
         {
             if (Player.opened) {
                 tag = new tagShowForm(Player.file);
-                tag.ShowDialog();
                 Point loc = new Point();
                 loc = Location;
                 tag.SetDesktopLocation(loc.X + 500, loc.Y);
+                tag.ShowDialog();
             }
         }
         void showPlaylistToolStripMenuItem_Click(object sender, System.EventArgs e)

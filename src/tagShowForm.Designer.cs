@@ -166,6 +166,7 @@ namespace CSMP
             this.MinimizeBox = false;
             this.Name = "tagShowForm";
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "File Information";
             this.ResumeLayout(false);
         }
