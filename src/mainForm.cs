@@ -377,8 +377,7 @@ namespace CSMP
                             plist.curPlayObj = Player.objPlaying;
                             plist.isplayed = Player.isPlayed;
                             plist.Show();
-                            Point loc = new Point();
-                            loc = Location;
+                            Point loc = Location;
                             // The editor is placed 500 pixels to the right of the main window,
                             // level with its top edge.
                             plist.SetDesktopLocation(loc.X + 500, loc.Y);
@@ -418,8 +417,7 @@ namespace CSMP
                             plist.curPlayObj = Player.objPlaying;
                             plist.isplayed = Player.isPlayed;
                             plist.Show();
-                            Point loc = new Point();
-                            loc = Location;
+                            Point loc = Location;
                             plist.SetDesktopLocation(loc.X + 500, loc.Y);
                         }
 
@@ -584,8 +582,7 @@ namespace CSMP
             plist.curPlayObj = Player.objPlaying;
             plist.isplayed = Player.isPlayed;
             plist.Show();
-            Point loc = new Point();
-            loc = Location;
+            Point loc = Location;
             plist.SetDesktopLocation(loc.X+500, loc.Y);
         }
         void playlist_Click(object sender, EventArgs e){
@@ -743,8 +740,7 @@ namespace CSMP
         {
             if (Player.opened) {
                 tag = new tagShowForm(Player.file);
-                Point loc = new Point();
-                loc = Location;
+                Point loc = Location;
                 tag.SetDesktopLocation(loc.X + 500, loc.Y);
                 tag.ShowDialog();
             }
@@ -896,8 +892,7 @@ namespace CSMP
         {
             if (Player.opened) {
                 tag = new tagShowForm(Player.file);
-                Point loc = new Point();
-                loc = Location;
+                Point loc = Location;
                 tag.SetDesktopLocation(loc.X + 500, loc.Y);
                 tag.ShowDialog();
             }
@@ -1023,8 +1018,7 @@ namespace CSMP
                         plist.curPlayObj = Player.objPlaying;
                         plist.isplayed = Player.isPlayed;
                         plist.Show();
-                        Point loc = new Point();
-                        loc = Location;
+                        Point loc = Location;
                         plist.SetDesktopLocation(loc.X + 500, loc.Y);
                     }
 
@@ -1062,8 +1056,7 @@ namespace CSMP
                         plist.curPlayObj = Player.objPlaying;
                         plist.isplayed = Player.isPlayed;
                         plist.Show();
-                        Point loc = new Point();
-                        loc = Location;
+                        Point loc = Location;
                         plist.SetDesktopLocation(loc.X + 500, loc.Y);
                     }
 
