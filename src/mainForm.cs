@@ -761,8 +761,7 @@ namespace CSMP
             // Lets mainForm_KeyDown see keys before the focused child control.
             this.KeyPreview = true;
             // GetCommandLineArgs puts the executable path at index 0, so a verb needs Length > 1.
-            string[] cmdArgs = Environment.GetCommandLineArgs();
-            commArgs = cmdArgs;
+            commArgs = Environment.GetCommandLineArgs();
             if (commArgs != null && commArgs.Length > 1) {
                 if (commArgs[1] == "file") {
                     Player.file = commArgs[2];
