@@ -946,19 +946,19 @@ namespace CSMP
                         break;
                  }
                  case Keys.Up: {
-                        // The clamp matches volumeBar.Maximum of 1000, since TrackBar throws
-                        // outside its range. Up steps by 45 and Down by 30.
-                        if ((volumeBar.Value + 45) <= 1000)
+                        // The clamps keep the bar within its range, since TrackBar throws
+                        // outside it. Up steps by 45 and Down by 30.
+                        if ((volumeBar.Value + 45) <= volumeBar.Maximum)
                             volumeBar.Value += 45;
                         else
-                            volumeBar.Value = 1000;
+                            volumeBar.Value = volumeBar.Maximum;
                         break;
                  }
                  case Keys.Down: {
-                        if ((volumeBar.Value - 30) >= 0)
+                        if ((volumeBar.Value - 30) >= volumeBar.Minimum)
                             volumeBar.Value -= 30;
                         else
-                            volumeBar.Value = 0;
+                            volumeBar.Value = volumeBar.Minimum;
                         break;
                  }
                  case Keys.F4: {
